@@ -113,7 +113,7 @@ namespace MemeGenerator
                 GraphicsPath gp = new GraphicsPath();
                 // Outline is 1% of image height by integer division: 600 px gives 6 px.
                 Pen pen = new Pen(Color.Black, bmp.Height / 100);
-                pen.LineJoin = LineJoin.Round;
+                pen.LineJoin = System.Drawing.Drawing2D.LineJoin.Round;
                 // AddString takes pixels, not points: at 96 DPI, 30 pt becomes 30 * 96 / 72 = 40
                 // px.
                 gp.AddString(text[i], fontfamily, (int)FontStyle.Regular, g.DpiY * textSize[i] / 72, new Point(xOffset, yOffset), new StringFormat());
@@ -134,7 +134,10 @@ namespace MemeGenerator
             // Frames come from the dropped file itself, not from the rendered picture.
             using (var collection = new MagickImageCollection(source))
             {
-                using (var image = new MagickImage(bmp))
+                // Handed over as PNG, which keeps the transparency around the captions.
+                var png = new MemoryStream();
+                bmp.Save(png, ImageFormat.Png);
+                using (var image = new MagickImage(png.ToArray()))
                 {
                     for (int i = 0; i < collection.Count; i++)
                     {
