@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using ImageMagick;
 using Xunit;
 
 // Mono's X11 driver is not made for forms on several threads at once.
@@ -195,6 +196,36 @@ namespace MemeGenerator.Tests
             {
                 Assert.Equal(WhiteBounds(Rendered), WhiteBounds(saved));
                 Assert.False(WhiteBounds(saved).IsEmpty);
+            }
+        }
+
+        [Fact]
+        public void SaveGif_LaysTheCaptionOverEveryFrame()
+        {
+            string source = Path.Combine(dir, "anim.GIF");
+            var colours = new[] { MagickColors.Red, MagickColors.Lime, MagickColors.Blue };
+            using (var frames = new MagickImageCollection())
+            {
+                foreach (MagickColor colour in colours)
+                    frames.Add(new MagickImage(colour, 300, 200) { AnimationDelay = 10 });
+                frames.Write(source);
+            }
+            Drop(source);
+            Get<TextBox>("tbxTText").Text = "GIF";
+            string path = Path.Combine(dir, "meme.gif");
+            Save(path);
+
+            using (var saved = new MagickImageCollection(path))
+            {
+                Assert.Equal(3, saved.Count);
+                for (int i = 0; i < 3; i++)
+                {
+                    using (var pixels = saved[i].GetPixels())
+                    {
+                        Assert.Contains(Enumerable.Range(0, 300), x => pixels.GetPixel(x, 30).ToColor().Equals(MagickColors.White));
+                        Assert.Equal(colours[i], pixels.GetPixel(150, 150).ToColor());
+                    }
+                }
             }
         }
 
