@@ -58,17 +58,18 @@ namespace MemeGenerator.Tests
             return path;
         }
 
-        DragDropEffects Drag(string path)
+        DragEventArgs Drag(string path)
         {
             var e = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { path }), 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
             Raise(form, "OnDragEnter", e);
-            return e.Effect;
+            return e;
         }
 
         void Drop(string path)
         {
-            Assert.Equal(DragDropEffects.All, Drag(path));
-            Raise(form, "OnDragDrop", new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { path }), 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
+            DragEventArgs e = Drag(path);
+            Assert.Equal(DragDropEffects.All, e.Effect);
+            Raise(form, "OnDragDrop", e);
         }
 
         void Slide(string name, int value)
@@ -130,7 +131,7 @@ namespace MemeGenerator.Tests
         [Fact]
         public void Drop_TakesPicturesOfAnyCaseOnlyAndShowsTheDroppedOne()
         {
-            Assert.Equal(DragDropEffects.None, Drag(Picture("notes.txt", 10, 10)));
+            Assert.Equal(DragDropEffects.None, Drag(Picture("notes.txt", 10, 10)).Effect);
             Drop(Picture("photo.PNG", 300, 200));
 
             Assert.Equal(new Size(300, 200), Rendered.Size);
