@@ -161,11 +161,11 @@ namespace MemeGenerator
             if (sfd.ShowDialog() == DialogResult.OK)
             {
                 string path = sfd.FileName;
-                if (Path.GetExtension(path) == ".png")
+                if (Path.GetExtension(path).ToLower() == ".png")
                 {
                     bmp.Save(path, ImageFormat.Png);
                 }
-                if (Path.GetExtension(path) == ".gif")
+                if (Path.GetExtension(path).ToLower() == ".gif")
                 {
                     creategif(path);
                 }
@@ -178,7 +178,7 @@ namespace MemeGenerator
                 string[] filepaths = e.Data.GetData(DataFormats.FileDrop) as string[];
                 e.Effect = DragDropEffects.All;
                 e.Effect = DragDropEffects.None;
-                var extensions = new List<string> { ".JPG", ".JPE", ".BMP", ".GIF", ".PNG" };
+                var extensions = new List<string> { ".JPG", ".JPEG", ".JPE", ".BMP", ".GIF", ".PNG" };
                 // Only the first dropped file is checked, ignoring case.
                 if (extensions.Contains(Path.GetExtension(filepaths[0]).ToUpper()))
                 {

@@ -132,6 +132,7 @@ namespace MemeGenerator.Tests
         public void Drop_TakesPicturesOfAnyCaseOnlyAndShowsTheDroppedOne()
         {
             Assert.Equal(DragDropEffects.None, Drag(Picture("notes.txt", 10, 10)).Effect);
+            Assert.Equal(DragDropEffects.All, Drag(Picture("photo.jpeg", 10, 10)).Effect);
             Drop(Picture("photo.PNG", 300, 200));
 
             Assert.Equal(new Size(300, 200), Rendered.Size);
@@ -198,6 +199,8 @@ namespace MemeGenerator.Tests
                 Assert.Equal(WhiteBounds(Rendered), WhiteBounds(saved));
                 Assert.False(WhiteBounds(saved).IsEmpty);
             }
+            Save(Path.Combine(dir, "MEME.PNG"));
+            Assert.True(File.Exists(Path.Combine(dir, "MEME.PNG")));
         }
 
         [Fact]
