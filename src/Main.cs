@@ -63,8 +63,11 @@ namespace MemeGenerator
             }
 
             writeStrings(g);
+            g.Dispose();
 
+            Image shown = pbxMemeBox.BackgroundImage;
             pbxMemeBox.BackgroundImage = bmp;
+            shown.Dispose();
             tBTSize.Value = textSize[0];
             tBBSize.Value = textSize[1];
         }
@@ -85,12 +88,16 @@ namespace MemeGenerator
                 // Grows one point at a time while the next size still fits the width and half the
                 // height, so sizes[i] ends as the largest fitting size; if 41 fits and 42 does
                 // not, it is 41.
-                while ((size = g.MeasureString(text[i], new Font(fontfamily, sizes[i] + 1))).Width < bmp.Width && size.Height < bmp.Height / 2)
+                Font font;
+                while ((size = g.MeasureString(text[i], font = new Font(fontfamily, sizes[i] + 1))).Width < bmp.Width && size.Height < bmp.Height / 2)
                 {
+                    font.Dispose();
                     sizes[i]++; ;
                 }
+                font.Dispose();
             }
 
+            g.Dispose();
             maxSize = sizes;
             tBTSize.Maximum = sizes[0];
             tBBSize.Maximum = sizes[1];
@@ -102,7 +109,8 @@ namespace MemeGenerator
             {
 
                 SizeF size;
-                size = g.MeasureString(text[i], new Font(fontfamily, textSize[i]));
+                using (Font font = new Font(fontfamily, textSize[i]))
+                    size = g.MeasureString(text[i], font);
 
                 // generates appropriate x and y offsets from center for top and bottom text
                 int xOffset = (bmp.Width - (int)size.Width) / 2;
@@ -116,21 +124,25 @@ namespace MemeGenerator
                 pen.LineJoin = System.Drawing.Drawing2D.LineJoin.Round;
                 // AddString takes pixels, not points: at 96 DPI, 30 pt becomes 30 * 96 / 72 = 40
                 // px.
-                gp.AddString(text[i], fontfamily, (int)FontStyle.Regular, g.DpiY * textSize[i] / 72, new Point(xOffset, yOffset), new StringFormat());
+                using (StringFormat format = new StringFormat())
+                    gp.AddString(text[i], fontfamily, (int)FontStyle.Regular, g.DpiY * textSize[i] / 72, new Point(xOffset, yOffset), format);
 
                 // draws onto image
                 g.DrawPath(pen, gp);
                 // Filling after stroking covers the inner half of the outline with white.
                 g.FillPath(Brushes.White, gp);
+                gp.Dispose();
+                pen.Dispose();
             }
         }
         private MagickImageCollection creategif(string path)
         {
             // Captions go onto a blank, transparent bitmap so only the text is laid over each
             // frame; the rendered picture is put back afterwards.
-            Bitmap tmpbmp = new Bitmap(bmp);
+            Bitmap tmpbmp = bmp;
             bmp = new Bitmap(tmpbmp.Width,tmpbmp.Height);
-            writeStrings(Graphics.FromImage(bmp));
+            using (Graphics g = Graphics.FromImage(bmp))
+                writeStrings(g);
             // Frames come from the dropped file itself, not from the rendered picture.
             using (var collection = new MagickImageCollection(source))
             {
@@ -145,7 +157,8 @@ namespace MemeGenerator
                     }
                 }
                 collection.Write(path);
-                bmp = new Bitmap(tmpbmp);
+                bmp.Dispose();
+                bmp = tmpbmp;
                 return collection;
             }
         }
@@ -192,7 +205,8 @@ namespace MemeGenerator
         private void Main_DragDrop(object sender, DragEventArgs e)
         {
             string[] filepaths = e.Data.GetData(DataFormats.FileDrop) as string[];
-            bmpBase = new Bitmap(Image.FromFile(filepaths[0]));
+            using (Image image = Image.FromFile(filepaths[0]))
+                bmpBase = new Bitmap(image);
             source = filepaths[0];
             btnGenerate.Enabled = true;
             tbxTText.Enabled = true;
