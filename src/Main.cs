@@ -75,7 +75,7 @@ namespace MemeGenerator
         private void updateMaxSize()
         {
             Graphics g = Graphics.FromImage(bmp);
-            SizeF size = new SizeF();
+            SizeF size;
             var sizes = new[] {1, 1};
             for (int i = 0; i < 2; i++)
             {
@@ -92,7 +92,7 @@ namespace MemeGenerator
                 while ((size = g.MeasureString(text[i], font = new Font(fontfamily, sizes[i] + 1))).Width < bmp.Width && size.Height < bmp.Height / 2)
                 {
                     font.Dispose();
-                    sizes[i]++; ;
+                    sizes[i]++;
                 }
                 font.Dispose();
             }
