@@ -189,8 +189,6 @@ namespace MemeGenerator
             if (e.Data.GetDataPresent(DataFormats.FileDrop, false))
             {
                 string[] filepaths = e.Data.GetData(DataFormats.FileDrop) as string[];
-                e.Effect = DragDropEffects.All;
-                e.Effect = DragDropEffects.None;
                 var extensions = new List<string> { ".JPG", ".JPEG", ".JPE", ".BMP", ".GIF", ".PNG" };
                 // Only the first dropped file is checked, ignoring case.
                 if (extensions.Contains(Path.GetExtension(filepaths[0]).ToUpper()))
